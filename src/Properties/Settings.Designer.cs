@@ -1,0 +1,30 @@
+namespace SelreTor.Properties {
+    
+    
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "15.6.0.0")]
+    internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase {
+        
+        private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+        
+        public static Settings Default {
+            get {
+                return defaultInstance;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Important: All unscheduled tasks have been defaulted to today’s date. Click" +
+            " in the Scheduled Date and Time fields to modify if necessary before selecting" +
+            " ‘Add to Schedule’.")]
+        public string strUnscheduledTaskNotice {
+            get {
+                return ((string)(this["strUnscheduledTaskNotice"]));
+            }
+            set {
+                this["strUnscheduledTaskNotice"] = value;
+            }
+        }
+    }
+}
