@@ -126,33 +126,34 @@ namespace SelreTor.Data
 							var toid = new TimeOfDayInterval(minDateTimeTime, timeOffStartTime);
 							timeOn[resourceID][key].Add(toid);
 						}
-						// This gap is added again when the next interval runs its own previous-gap
-						// step, so same-day gaps can appear twice in the list.
-						if (i < rtoiItem.timeOffList.Count - 1)
-						{
-							var nextTimeOffStartDate = rtoiItem.timeOffList[i + 1].Start;
-							var nextTimeOffStartTime = rtoiItem.timeOffList[i + 1].Start.TimeOfDay;
+					}
+					// The free gap after an interval, for the first interval too. This gap is added
+					// again when the next interval runs its own previous-gap step, so same-day gaps
+					// can appear twice in the list.
+					if (i < rtoiItem.timeOffList.Count - 1)
+					{
+						var nextTimeOffStartDate = rtoiItem.timeOffList[i + 1].Start;
+						var nextTimeOffStartTime = rtoiItem.timeOffList[i + 1].Start.TimeOfDay;
 
-							if (nextTimeOffStartDate.Date == timeOffEndDate.Date)
+						if (nextTimeOffStartDate.Date == timeOffEndDate.Date)
+						{
+							try
 							{
-								try
-								{
-									var toid = new TimeOfDayInterval(timeOffEndTime, nextTimeOffStartTime);
-									timeOn[resourceID][key].Add(toid);
-								}
-								catch (Exception)
-								{
-									// Skips to the next interval; nothing follows in this
-									// iteration anyway.
-									continue;    // next break in time off is in the same timeslot as the current one and we want to ignore this one
-								}
-							}
-							else
-							{
-								// time off break is multiple days as per the database
-								var toid = new TimeOfDayInterval(timeOffEndTime, maxDateTimeTime);
+								var toid = new TimeOfDayInterval(timeOffEndTime, nextTimeOffStartTime);
 								timeOn[resourceID][key].Add(toid);
 							}
+							catch (Exception)
+							{
+								// Skips to the next interval; nothing follows in this
+								// iteration anyway.
+								continue;    // next break in time off is in the same timeslot as the current one and we want to ignore this one
+							}
+						}
+						else
+						{
+							// time off break is multiple days as per the database
+							var toid = new TimeOfDayInterval(timeOffEndTime, maxDateTimeTime);
+							timeOn[resourceID][key].Add(toid);
 						}
 					}
 				}
@@ -165,7 +166,7 @@ namespace SelreTor.Data
 		private int getResourceIDfromProviderID(String providerID)
 		{
 			int resourceID = 0;
-			foreach (var c in frmIxraDexScheduler.sqllistproviders)
+			foreach (var c in frmMiracleServiceScheduler.sqllistproviders)
 			{
 				if (c.strProvider == providerID)
 				{

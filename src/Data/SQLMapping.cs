@@ -541,7 +541,7 @@ namespace SelreTor.Data
             }
 
             //Remove unassigned by default
-            var unassignedID = dtProvider.FirstOrDefault(p => p.strProvider == "unknown").UniqueID;
+            var unassignedID = dtProvider.FirstOrDefault(p => p.strProvider == "unknown").ResourceID;
             providerIDs.Remove(unassignedID);
 
             foreach (var providerID in providerIDs)
