@@ -78,8 +78,7 @@ namespace SelreTor
             resourceIntervals = new ResourceIntervals();
             schedulerStorage1.RefreshData();
 
-            dgvUnscheduledTasks.DataSource = null;
-            dgvUnscheduledTasks.DataSource = SQLMapping.ListUnScheduledTask;
+            dgvUnscheduledTasks.DataSource = new BindingSource(SQLMapping.ListUnScheduledTask, null);
         }
 
         /// <summary>Sets the view and the auto refresh from the settings file.</summary>

@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -31,6 +32,7 @@ namespace DevExpress.XtraScheduler
 
     public class SchedulerControl : UserControl
     {
+        private const string TimeFormat = "yyyy-MM-dd HH:mm";
         private SchedulerStorage storage;
         private SchedulerViewType activeViewType;
         private readonly DateTimePicker datePicker = new DateTimePicker { Dock = DockStyle.Left, Format = DateTimePickerFormat.Short };
@@ -89,7 +91,7 @@ namespace DevExpress.XtraScheduler
             var list = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, MultiSelect = false };
             foreach (string column in columns)
             {
-                list.Columns.Add(column, column == "Text" || column == "Description" ? 260 : 120);
+                list.Columns.Add(column, column == "Text" || column == "Description" || column == "Work times" ? 260 : 120);
             }
             return list;
         }
@@ -142,8 +144,8 @@ namespace DevExpress.XtraScheduler
             var apt = (Appointment)appointmentList.SelectedItems[0].Tag;
             using (var dialog = new Form { Text = "Appointment", Width = 360, Height = 320, FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterParent })
             {
-                var start = new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "yyyy-MM-dd HH:mm", Value = apt.Start, Left = 80, Top = 10, Width = 200 };
-                var end = new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "yyyy-MM-dd HH:mm", Value = apt.End, Left = 80, Top = 40, Width = 200 };
+                var start = new TextBox { Text = apt.Start.ToString(TimeFormat), Left = 80, Top = 10, Width = 200 };
+                var end = new TextBox { Text = apt.End.ToString(TimeFormat), Left = 80, Top = 40, Width = 200 };
                 var resources = new CheckedListBox { Left = 80, Top = 70, Width = 200, Height = 160, CheckOnClick = true };
                 foreach (Resource resource in storage.Resources.Items)
                 {
@@ -155,8 +157,8 @@ namespace DevExpress.XtraScheduler
                 dialog.AcceptButton = ok;
                 dialog.CancelButton = cancel;
                 if (dialog.ShowDialog(this) != DialogResult.OK) return;
-                apt.Start = start.Value;
-                apt.End = end.Value;
+                apt.Start = DateTime.ParseExact(start.Text, TimeFormat, CultureInfo.InvariantCulture);
+                apt.End = DateTime.ParseExact(end.Text, TimeFormat, CultureInfo.InvariantCulture);
                 apt.ResourceIds.Clear();
                 foreach (int index in resources.CheckedIndices)
                 {
