@@ -157,8 +157,14 @@ namespace DevExpress.XtraScheduler
                 dialog.AcceptButton = ok;
                 dialog.CancelButton = cancel;
                 if (dialog.ShowDialog(this) != DialogResult.OK) return;
-                apt.Start = DateTime.ParseExact(start.Text, TimeFormat, CultureInfo.InvariantCulture);
-                apt.End = DateTime.ParseExact(end.Text, TimeFormat, CultureInfo.InvariantCulture);
+                if (!DateTime.TryParseExact(start.Text, TimeFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime newStart)
+                    || !DateTime.TryParseExact(end.Text, TimeFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime newEnd))
+                {
+                    MessageBox.Show(this, "Start and End must be in the form " + TimeFormat + ".", "Appointment", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+                apt.Start = newStart;
+                apt.End = newEnd;
                 apt.ResourceIds.Clear();
                 foreach (int index in resources.CheckedIndices)
                 {
