@@ -24,8 +24,9 @@ namespace SelreTor.Data
 		/// </summary>
 		public Dictionary<DateTime, List<TimeInterval>> timeOff { get; set; }
 		/// <summary>
-		/// Outer key is the scheduler resource ID, inner key the date of the time-off start;
-		/// technicians not found in the provider list all land under resource 0.
+		/// Outer key is the scheduler resource ID, inner key the date, with the free time after a
+		/// time off under the date it ends; technicians not found in the provider list all land
+		/// under resource 0.
 		/// </summary>
 		public Dictionary<int, Dictionary<DateTime, List<TimeOfDayInterval>>> timeOn { get; set; }
 
@@ -85,6 +86,13 @@ namespace SelreTor.Data
 					{
 						timeOn[resourceID][key] = new List<TimeOfDayInterval>();
 					}
+					// The free time after an interval is on the day it ends, and the days it spans
+					// in between have none.
+					var endKey = timeOffEndDate.Date;
+					for (var day = key.AddDays(1); day <= endKey; day = day.AddDays(1))
+					{
+						timeOn[resourceID][day] = new List<TimeOfDayInterval>();
+					}
 					// The first interval opens the day: free from midnight (MinValue's time of day
 					// is zero) until the time off starts.
 					if (i == 0)
@@ -95,7 +103,7 @@ namespace SelreTor.Data
 					// the time of day of DateTime.MaxValue.
 					if (i == rtoiItem.timeOffList.Count - 1)
 					{
-						timeOn[resourceID][key].Add(new TimeOfDayInterval(timeOffEndTime, maxDateTimeTime));
+						timeOn[resourceID][endKey].Add(new TimeOfDayInterval(timeOffEndTime, maxDateTimeTime));
 					}
 					// The upper bound always holds inside the loop, so this only tests for a
 					// non-first interval; the gaps here assume the list is sorted by Start.
@@ -140,7 +148,7 @@ namespace SelreTor.Data
 							try
 							{
 								var toid = new TimeOfDayInterval(timeOffEndTime, nextTimeOffStartTime);
-								timeOn[resourceID][key].Add(toid);
+								timeOn[resourceID][endKey].Add(toid);
 							}
 							catch (Exception)
 							{
@@ -153,7 +161,7 @@ namespace SelreTor.Data
 						{
 							// time off break is multiple days as per the database
 							var toid = new TimeOfDayInterval(timeOffEndTime, maxDateTimeTime);
-							timeOn[resourceID][key].Add(toid);
+							timeOn[resourceID][endKey].Add(toid);
 						}
 					}
 				}

@@ -78,7 +78,7 @@ namespace SelreTor.Data
                     // Zero, negative or over 2920 hours (about 4 months) falls back to a 15 minute
                     // entry, e.g. 3.5 gives StartDate plus 3h30, while 0 or 5000 gives StartDate
                     // plus 15 minutes.
-                    if (hours != 0 && hours <= 2920)//Validate if the hours are in the maximum range
+                    if (hours > 0 && hours <= 2920)//Validate if the hours are in the maximum range
                     {
                         dr.EndDate = dr.StartDate.AddHours(hours);
                     }

@@ -51,5 +51,20 @@ namespace SelreTor.Tests
                 Assert.Equal(new[] { "12:00:00-23:59:59.9999999", "00:00:00-08:00:00" }, technician[new DateTime(2026, 12, 16)].Select(i => i.Start + "-" + i.End));
             }
         }
+
+        [Fact]
+        public void TimeOffOverSeveralDaysFreesOnlyTheTimeAfterItOnItsEndDay()
+        {
+            using (var service = new Service())
+            {
+                service.Load();
+
+                var technician = new ResourceIntervals().timeOn[3];
+
+                Assert.Equal(new[] { "00:00:00-22:00:00" }, technician[new DateTime(2026, 12, 17)].Select(i => i.Start + "-" + i.End));
+                Assert.Empty(technician[new DateTime(2026, 12, 18)]);
+                Assert.Equal(new[] { "06:00:00-23:59:59.9999999" }, technician[new DateTime(2026, 12, 19)].Select(i => i.Start + "-" + i.End));
+            }
+        }
     }
 }
