@@ -175,7 +175,11 @@ namespace SelreTor.Utils
         /// </summary>
         public static void UpdateSchedulerParameters(List<string> parameters)
         {
-
+            // A file that gave no row gets one here, so the values below have a row to go to.
+            if (datasetSchedulerParameters.tblSchedulerParameters.Rows.Count == 0)
+            {
+                datasetSchedulerParameters.tblSchedulerParameters.AddtblSchedulerParametersRow(datasetSchedulerParameters.tblSchedulerParameters.NewtblSchedulerParametersRow());
+            }
             datasetSchedulerParameters.tblSchedulerParameters[0].connectionStringMS = parameters[0];
             datasetSchedulerParameters.tblSchedulerParameters[0].parameter1 = parameters[1];
             datasetSchedulerParameters.tblSchedulerParameters[0].parameter2 = parameters[2];
@@ -267,9 +271,9 @@ namespace SelreTor.Utils
         }
 
         /// <summary>
-        /// Runs once per process. A file with no rows, or a file that fails to read, leaves every
-        /// property at null or false and only shows a message; the defaults are written only when
-        /// the file is missing.
+        /// Runs once per process. A file that fails to read leaves every property at null or false
+        /// and only shows a message; a file with no rows shows a message and then gets the
+        /// defaults, as a missing file does.
         /// </summary>
         static SetupXML()
         {
@@ -298,6 +302,7 @@ namespace SelreTor.Utils
                     else
                     {
                         MessageBox.Show("There is no parameters defined in the schedulerparameter.xml file. Please specify this values by clicking the Setup button.", "Miracle Service Scheduler", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        CreateDefaultSchedulerParameterXML(steupFileLocation);
                     }
                 }
                 catch

@@ -38,11 +38,11 @@ namespace SelreTor.Utils
         {
             try
             {
-                // The result of this conversion is discarded, so it only affects the outcome by
-                // throwing for an invalid local time, in which case the date comes back without
-                // the time added.
-                TimeZoneInfo.ConvertTimeToUtc(dtmDateTime);
                 TimeSpan mstime = getTimeSpanFromMSTimeFormat(dblTime);
+                // The result of this conversion is discarded, so it only affects the outcome by
+                // throwing when the date with its time is an invalid local time, in which case the
+                // date comes back without the time added.
+                TimeZoneInfo.ConvertTimeToUtc(dtmDateTime.Add(mstime));
                 return dtmDateTime.Add(mstime);
             }
             catch { }

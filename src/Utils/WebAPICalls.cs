@@ -186,6 +186,7 @@ namespace SelreTor.Utils
                 httpWebRequest.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
                 httpWebRequest.ContentLength = dataBytes.Length;
                 httpWebRequest.Method = "POST";
+                httpWebRequest.ContentType = "application/x-www-form-urlencoded";
                 httpWebRequest.PreAuthenticate = true;
 
                 httpWebRequest.Accept = "application/json";

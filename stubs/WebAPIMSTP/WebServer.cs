@@ -70,7 +70,7 @@ namespace WebAPIMSTP
                 string route = context.Request.Url.AbsolutePath.Substring(ApiPath.Length);
                 if (route == "/token" && context.Request.HttpMethod == "POST")
                 {
-                    reply = Token(body, out status);
+                    reply = Token(context.Request.ContentType == "application/x-www-form-urlencoded" ? body : "", out status);
                 }
                 else if (!tokens.Contains((context.Request.Headers["Authorization"] ?? "").Replace("Bearer ", "")))
                 {
@@ -100,7 +100,8 @@ namespace WebAPIMSTP
             context.Response.Close();
         }
 
-        /// <summary>The OAuth password grant, from the form fields that the client posts.</summary>
+        /// <summary>The OAuth password grant, from the form fields that the client posts; a body not
+        /// sent as a form has none.</summary>
         private object Token(string body, out int status)
         {
             var fields = body.Split('&').Select(f => f.Split(new[] { '=' }, 2))

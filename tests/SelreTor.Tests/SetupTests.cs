@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using SelreTor.Data;
 using SelreTor.Utils;
 using Xunit;
@@ -27,6 +28,23 @@ namespace SelreTor.Tests
                 Assert.Equal(new[] { 1, 2, 3, 4 }, service.Tasks.Select(t => t.lngServiceTaskID));
                 Assert.Equal("ST-1004 Repair", service.Task(4).Subject);
                 Assert.Equal("<ResourceIds><ResourceId Type='System.Int32' Value='4' /></ResourceIds>", service.Task(4).ResourcesID);
+            }
+        }
+
+        [Fact]
+        public void SettingsThatGaveNoRowAreSavedFromTheSetup()
+        {
+            using (new Service())
+            {
+                var file = (SchedulerParameters)typeof(SetupXML).GetField("datasetSchedulerParameters", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                file.tblSchedulerParameters.Clear();
+                var settings = Service.Settings();
+                settings[2] = Constants.Week;
+
+                SetupXML.UpdateSchedulerParameters(settings);
+
+                Assert.Equal(Constants.Week, SetupXML.DefaultCalendarView);
+                Assert.Equal(1, file.tblSchedulerParameters.Rows.Count);
             }
         }
     }
