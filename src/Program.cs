@@ -52,13 +52,12 @@ namespace SelreTor
 			{
 				try
 				{
-                    // Any exception escaping the main form is swallowed here, so the process exits
-                    // silently with no message.
+                    // An exception escaping the main form is shown before the process exits.
                     Application.Run(new frmMiracleServiceScheduler());
                 }
-				catch
+				catch (Exception ex)
 				{
-
+                    MessageBox.Show("An error occurred in the scheduler: " + ex.Message);
 				}
             }
         }
