@@ -22,9 +22,9 @@ namespace SelreTor.Data
         public static List<string> LabelTaskTypeList()
         {
             var response = webAPIMapping.Get("/VisualScheduler/GetTaskTypes");
-            var classs = JsonConvert.DeserializeObject<WebVisualScheduler>(response);
+            var result = JsonConvert.DeserializeObject<WebVisualScheduler>(response);
 
-            return classs.TaskTypes;
+            return result.TaskTypes;
         }
 
         /// <summary>
@@ -46,8 +46,8 @@ namespace SelreTor.Data
             ListUnScheduledTask.Clear();  //Posible a llamar esta variable que se maneje desde otro lado, pero para tenerla actualizada es mejor asi
 
             var response = webAPIMapping.Get("/VisualScheduler/GetUnscheduledTasks");
-            var responseClasss = JsonConvert.DeserializeObject<WebVisualScheduler>(response);
-            foreach (UnScheduledTask item in responseClasss.UnScheduledTasks)
+            var responseClass = JsonConvert.DeserializeObject<WebVisualScheduler>(response);
+            foreach (UnScheduledTask item in responseClass.UnScheduledTasks)
             {
                 ListUnScheduledTask.Add(item);
             }
@@ -56,14 +56,14 @@ namespace SelreTor.Data
 
             response = webAPIMapping.Get("/VisualScheduler/GetScheduledTasks");
 
-            responseClasss = JsonConvert.DeserializeObject<WebVisualScheduler>(response);
+            responseClass = JsonConvert.DeserializeObject<WebVisualScheduler>(response);
 
             ListAdditionalInfo.Clear();  //Posible a llamar esta variable que se maneje desde otro lado, pero para tenerla actualizada es mejor asi
 
             var ListoftaskNumbers = new List<string>();
             // Rows from the service can repeat a task number; only the first row per task number
             // becomes a calendar entry, and later rows are ignored even if their fields differ.
-            foreach (vuWebScheduler item in responseClasss.ScheduledTasks)
+            foreach (vuWebScheduler item in responseClass.ScheduledTasks)
             {
                 if (!ListoftaskNumbers.Contains(item.TaskNumber))
                 {
@@ -118,41 +118,41 @@ namespace SelreTor.Data
                         dr.Subject = "No Company Defined";
                     }
 
-                    // responseClasss is reused here, so after this point it holds this task's
+                    // responseClass is reused here, so after this point it holds this task's
                     // technicians, not the scheduled task list; the outer foreach already holds
                     // its own enumerator.
                     response = webAPIMapping.Get("/VisualScheduler/GetTaskProviders/" + item.TaskId.ToString());
 
-                    responseClasss = JsonConvert.DeserializeObject<WebVisualScheduler>(response);
+                    responseClass = JsonConvert.DeserializeObject<WebVisualScheduler>(response);
 
                     var resourceIds = "<ResourceIds>";
                     // Built as a string of ResourceId elements for the scheduler's resource XML;
                     // each provider found in the allowed zones adds one element.
-                    var priviousResource = string.Empty; //To Avoid multiple duplication of the eventId infornt show, devexpress doesnt support that
-                    var ltech = false;
+                    var shownResources = string.Empty; //To Avoid multiple duplication of the eventId infornt show, devexpress doesnt support that
+                    var hasTechnicians = false;
                     var taskAssigned = false;
-                    foreach (var serviceTaskTech in responseClasss.ServiceTaskTechs)
+                    foreach (var serviceTaskTech in responseClass.ServiceTaskTechs)
                     {
-                        // ltech becomes true once any technician row exists, even if none of them
+                        // hasTechnicians becomes true once any technician row exists, even if none of them
                         // pass the zone filter.
-                        if (!ltech)
+                        if (!hasTechnicians)
                         {
-                            ltech = true;  //To know if this index has provider
+                            hasTechnicians = true;  //To know if this index has provider
                         }
 
                         try
                         {
-                            var validListZoneTechnictian = SetupXML.TechnicianZones.Split(';');
+                            var validListZoneTechnician = SetupXML.TechnicianZones.Split(';');
                             var strProviderZoneID = serviceTaskTech.strZoneID;
 
                             //Verify if the provider belong to the defined zone in the XML file
-                            if (validListZoneTechnictian.Any(i => i == strProviderZoneID))
+                            if (validListZoneTechnician.Any(i => i == strProviderZoneID))
                             {
                                 // If the provider is not in dtProvider, sqlProviderRow is null and
                                 // the exception is posted to the log endpoint, so that technician
                                 // is left out.
                                 var sqlProviderRow = dtProvider.FirstOrDefault(p => p.strProvider == serviceTaskTech.strProviderID);
-                                priviousResource = priviousResource + "<ResourceId Type='System.Int32' Value='" + sqlProviderRow.ResourceID.ToString() + "' />";
+                                shownResources = shownResources + "<ResourceId Type='System.Int32' Value='" + sqlProviderRow.ResourceID.ToString() + "' />";
                                 taskAssigned = true;
                             }
                         }
@@ -163,9 +163,9 @@ namespace SelreTor.Data
                     }
                     // A task whose technicians are all outside the zones gets an empty ResourceIds
                     // element and taskAssigned stays false, so the task is not shown.
-                    if (ltech)
+                    if (hasTechnicians)
                     {
-                        resourceIds = resourceIds + priviousResource + "</ResourceIds>";
+                        resourceIds = resourceIds + shownResources + "</ResourceIds>";
                     }
                     else
                     {
@@ -180,11 +180,9 @@ namespace SelreTor.Data
 
                     try
                     {
-                        var strDescription = item.TaskTypeDescription;
                         // IndexOf returns -1 for an unknown type, giving Label 0; known types are
                         // numbered from 1, e.g. the third type gives 3.
-                        var intListloc = labelTaskTypeList.IndexOf(strDescription) + 1;
-                        dr.Label = intListloc;
+                        dr.Label = labelTaskTypeList.IndexOf(item.TaskTypeDescription) + 1;
                     }
                     catch
                     {
@@ -194,37 +192,37 @@ namespace SelreTor.Data
                     // Status is the furthest stage reached by any technician: 1 none, 2 travel
                     // started, 3 travel ended, 4 labour started, 5 labour ended; 5 stops the scan.
                     // 0 is used only when there are no technicians or the scan throws.
-                    var time = 0;
+                    var status = 0;
                     try
                     {
-                        foreach (var serviceTaskTech in responseClasss.ServiceTaskTechs)
+                        foreach (var serviceTaskTech in responseClass.ServiceTaskTechs)
                         {
                             if (serviceTaskTech.dtmLabourEndDate != null)
                             {
-                                time = 5;
+                                status = 5;
                                 break;
                             }
                             if (serviceTaskTech.dtmLabourStartDate != null)
                             {
                                 // Assigning 4 directly is safe because only 5 is higher and it
                                 // breaks out of the loop.
-                                time = 4;
+                                status = 4;
                             }
                             else
                             {
                                 if (serviceTaskTech.dtmTravelEndDate != null)
                                 {
-                                    time = time > 3 ? time : 3;
+                                    status = status > 3 ? status : 3;
                                 }
                                 else
                                 {
                                     if (serviceTaskTech.dtmTravelStartDate != null)
                                     {
-                                        time = time > 2 ? time : 2;
+                                        status = status > 2 ? status : 2;
                                     }
                                     else
                                     {
-                                        time = time > 1 ? time : 1;
+                                        status = status > 1 ? status : 1;
                                     }
                                 }
                             }
@@ -232,9 +230,9 @@ namespace SelreTor.Data
                     }
                     catch
                     {
-                        time = 0;
+                        status = 0;
                     }
-                    dr.Status = time;
+                    dr.Status = status;
 
                     dr.lngServiceTaskID = item.TaskId;
 
@@ -254,25 +252,25 @@ namespace SelreTor.Data
         /// </summary>
         public static void Fill_ProvidersToList(List<SqlProviderRow> dtProvider)
         {
-            List<string> validListZoneTechnictian;
+            List<string> validListZoneTechnician;
             try
             {
-                validListZoneTechnictian = SetupXML.TechnicianZones.Split(';').ToList();
+                validListZoneTechnician = SetupXML.TechnicianZones.Split(';').ToList();
             }
             catch
             {
                 // If the zone setting cannot be split, the zone list sent becomes the result of
                 // splitting an empty string.
-                validListZoneTechnictian = string.Empty.Split().ToList(); // For Test Only
+                validListZoneTechnician = string.Empty.Split().ToList(); // For Test Only
             }
 
             WebVisualScheduler oWeb = new WebVisualScheduler();
-            oWeb.ProviderTechZones = validListZoneTechnictian;
+            oWeb.ProviderTechZones = validListZoneTechnician;
 
             var response = webAPIMapping.Post("/VisualScheduler/GetProviders", JsonConvert.SerializeObject(oWeb), "application/json", "POST");
-            var classs = JsonConvert.DeserializeObject<WebVisualScheduler>(response);
+            var result = JsonConvert.DeserializeObject<WebVisualScheduler>(response);
 
-            foreach (SqlProviderRow provider in classs.Providers)
+            foreach (SqlProviderRow provider in result.Providers)
             {
                 dtProvider.Add(provider);
             }
@@ -325,8 +323,8 @@ namespace SelreTor.Data
                 try
                 {
                     var response = webAPIMapping.Get("/VisualScheduler/GetTaskType/" + servicetask.lngServiceTaskTypeID.ToString());
-                    var classs = JsonConvert.DeserializeObject<WebVisualScheduler>(response);
-                    var tasktype = classs.ServiceTaskType;
+                    var result = JsonConvert.DeserializeObject<WebVisualScheduler>(response);
+                    var tasktype = result.ServiceTaskType;
 
                     if (!string.IsNullOrEmpty(tasktype.strDescription))
                     {
@@ -473,8 +471,8 @@ namespace SelreTor.Data
         public static void Update__DataRowServiceTaskToList(SqlServiceTaskRow servicetaskrow, List<SqlProviderRow> dtProvider)
         {
             var response = webAPIMapping.Get("/VisualScheduler/GetServiceTask/" + servicetaskrow.lngServiceTaskID.ToString());
-            var classs = JsonConvert.DeserializeObject<WebVisualScheduler>(response);
-            var serviceTask = classs.ServiceTask;
+            var result = JsonConvert.DeserializeObject<WebVisualScheduler>(response);
+            var serviceTask = result.ServiceTask;
 
             serviceTask.memDescription = servicetaskrow.Description;
             serviceTask.dtmServiceTaskScheduledDate = UtilsMS.DeAssemblyDate(servicetaskrow.StartDate);
@@ -555,7 +553,6 @@ namespace SelreTor.Data
                 serviceTaskTech.dtmAssignedDate = UtilsMS.DeAssemblyDate(DateTime.Now);
                 serviceTaskTech.dblAssignedTime = UtilsMS.DeAssemblyTime(DateTime.Now);
                 serviceTaskTech.ysnCalculateMileage = false;
-                serviceTaskTech.ysnCalculateMileage = false;
                 serviceTaskTech.dblBilledLabourHours = 0;
                 serviceTaskTech.dblBilledTravelHours = 0;
                 serviceTaskTech.dblOverTimeLabourHours = 0;
@@ -578,7 +575,7 @@ namespace SelreTor.Data
             {
                 techStatus = "Assigned";
             }
-            else if (oWeb.RemoveProviders.Count() > 0 && (countProvider) > oWeb.RemoveProviders.Count())
+            else if (oWeb.RemoveProviders.Count() > 0 && countProvider > oWeb.RemoveProviders.Count())
             {
                 techStatus = "Assigned";
             }
@@ -603,9 +600,9 @@ namespace SelreTor.Data
         public static void UpdateServiceTask(UnScheduledTask unScheduledTask)
         {
             var response = webAPIMapping.Get("/VisualScheduler/GetServiceTask/" + unScheduledTask.GetTaskId().ToString());
-            var classs = JsonConvert.DeserializeObject<WebVisualScheduler>(response);
+            var result = JsonConvert.DeserializeObject<WebVisualScheduler>(response);
 
-            var serviceTask = classs.ServiceTask;
+            var serviceTask = result.ServiceTask;
             serviceTask.dtmServiceTaskScheduledDate = unScheduledTask.ServiceTaskScheduledDate;
             serviceTask.dblServiceTaskScheduledTime = UtilsMS.FromTimeSpanToMSTime(unScheduledTask.Time);
 
@@ -625,15 +622,14 @@ namespace SelreTor.Data
         }
         public static List<tblTechnicianZone> GetTechZones()
         {
-            WebVisualScheduler oWeb = new WebVisualScheduler();
             var response = webAPIMapping.Get("/VisualScheduler/GetTechZones");
-            var classs = JsonConvert.DeserializeObject<WebVisualScheduler>(response);
-            List<tblTechnicianZone> lTechnicanZone = new List<tblTechnicianZone>();
-            foreach (var tech in classs.TechZones)
+            var result = JsonConvert.DeserializeObject<WebVisualScheduler>(response);
+            List<tblTechnicianZone> lTechnicianZone = new List<tblTechnicianZone>();
+            foreach (var tech in result.TechZones)
             {
-                lTechnicanZone.Add(new tblTechnicianZone() { strDescription = tech.strDescription, strZoneID = tech.strZoneID });
+                lTechnicianZone.Add(new tblTechnicianZone() { strDescription = tech.strDescription, strZoneID = tech.strZoneID });
             }
-            return lTechnicanZone;
+            return lTechnicianZone;
         }
     }
 }
