@@ -40,7 +40,7 @@ namespace SelreTor
         private void frmMiracleServiceScheduler_Load(object sender, EventArgs e)
         {
             // A settings file written with defaults at this start is first shown for setting up.
-            if (SetupXML.SchedulerparamatersXMLcreated)
+            if (SetupXML.SchedulerParametersXMLCreated)
             {
                 using (frmSetup setup = new frmSetup())
                 {

@@ -34,7 +34,7 @@ namespace SelreTor
                 clbTechZones.Items.Add(zone.strZoneID + " - " + zone.strDescription, selectedZones.Contains(zone.strZoneID));
             }
 
-            txtSubjectTemplate.Text = SetupXML.TaskSbujectTemplate;
+            txtSubjectTemplate.Text = SetupXML.TaskSubjectTemplate;
             txtLocationTemplate.Text = SetupXML.TaskLocationTemplate;
             txtDescriptionTemplate.Text = SetupXML.TaskDescriptionTemplate;
         }

@@ -101,7 +101,7 @@ namespace SelreTor.Data
                     // and Location keeps its default.
                     try
                     {
-                        dr.Subject = GetTemplateForDisplayView(SetupXML.TaskSbujectTemplate, item, priorityDescription);
+                        dr.Subject = GetTemplateForDisplayView(SetupXML.TaskSubjectTemplate, item, priorityDescription);
                         try
                         {
                             dr.Location = GetTemplateForDisplayView(SetupXML.TaskLocationTemplate, item, priorityDescription);

@@ -75,7 +75,7 @@ namespace SelreTor.Utils
             get;
             set;
         }
-        public static string TaskSbujectTemplate
+        public static string TaskSubjectTemplate
         {
             get;
             set;
@@ -90,7 +90,7 @@ namespace SelreTor.Utils
             get;
             set;
         }
-        public static bool SchedulerparamatersXMLcreated
+        public static bool SchedulerParametersXMLCreated
         {
             get;
             set;
@@ -142,11 +142,11 @@ namespace SelreTor.Utils
                 }
                 try
                 {
-                    TaskSbujectTemplate = datasetSchedulerParameters.tblSchedulerParameters[0].parameter11;
+                    TaskSubjectTemplate = datasetSchedulerParameters.tblSchedulerParameters[0].parameter11;
                 }
                 catch (Exception)
                 {
-                    TaskSbujectTemplate = "[CUSTOMER NAME], TASK ID: [TASK ID] - [PRIORITY]";
+                    TaskSubjectTemplate = "[CUSTOMER NAME], TASK ID: [TASK ID] - [PRIORITY]";
                 }
                 try
                 {
@@ -226,14 +226,14 @@ namespace SelreTor.Utils
 
             // The save location has to match the one the static constructor reads from; otherwise
             // the changes would not be loaded on the next start.
-            string steupFileLocation = Path.GetDirectoryName(Application.ExecutablePath);
+            string setupFileLocation = Path.GetDirectoryName(Application.ExecutablePath);
 
             if (Directory.Exists(@"C:\Users\PhotonUser\My Files\Home Folder"))
             {
-                steupFileLocation = @"C:\Users\PhotonUser\My Files\Home Folder";
+                setupFileLocation = @"C:\Users\PhotonUser\My Files\Home Folder";
             }
 
-            datasetSchedulerParameters.WriteXml(String.Format("{0}\\schedulerparameter.xml", steupFileLocation));
+            datasetSchedulerParameters.WriteXml(String.Format("{0}\\schedulerparameter.xml", setupFileLocation));
             // Re-reads the row so the static properties reflect what was just written.
             RefreshSchedulerParameters();
         }
@@ -242,7 +242,7 @@ namespace SelreTor.Utils
         /// Writes a single default row and then loads it into the properties. parameter2 "day" and
         /// parameter3 "none" match Constants.Day and Constants.None.
         /// </summary>
-        private static void CreateDefaultSchedulerParameterXML(string steupFileLocation)
+        private static void CreateDefaultSchedulerParameterXML(string setupFileLocation)
         {
             SelreTor.Data.SchedulerParameters.tblSchedulerParametersRow tblSchedulerParametersRow = datasetSchedulerParameters.tblSchedulerParameters.NewtblSchedulerParametersRow();
 
@@ -263,11 +263,11 @@ namespace SelreTor.Utils
             tblSchedulerParametersRow.parameter13 = "[TASK DESCRIPTION]";
 
             datasetSchedulerParameters.tblSchedulerParameters.AddtblSchedulerParametersRow(tblSchedulerParametersRow);
-            datasetSchedulerParameters.WriteXml(String.Format("{0}\\schedulerparameter.xml", steupFileLocation));
+            datasetSchedulerParameters.WriteXml(String.Format("{0}\\schedulerparameter.xml", setupFileLocation));
             RefreshSchedulerParameters();
             // Tells callers that the file was newly created with defaults in this session, not
             // read from disk.
-            SchedulerparamatersXMLcreated = true;
+            SchedulerParametersXMLCreated = true;
         }
 
         /// <summary>
@@ -279,22 +279,22 @@ namespace SelreTor.Utils
         {
             datasetSchedulerParameters = new SelreTor.Data.SchedulerParameters();
             
-            string steupFileLocation = Path.GetDirectoryName(Application.ExecutablePath);
+            string setupFileLocation = Path.GetDirectoryName(Application.ExecutablePath);
 
             // If this home folder exists, it takes precedence over the executable's folder for
             // both reading and writing the settings file.
             if (Directory.Exists(@"C:\Users\PhotonUser\My Files\Home Folder"))
             {
-                steupFileLocation = @"C:\Users\PhotonUser\My Files\Home Folder";
+                setupFileLocation = @"C:\Users\PhotonUser\My Files\Home Folder";
             }
 
-            string setpFileName = String.Format("{0}\\schedulerparameter.xml", steupFileLocation);
+            string setupFileName = String.Format("{0}\\schedulerparameter.xml", setupFileLocation);
 
-            if (File.Exists(setpFileName))
+            if (File.Exists(setupFileName))
             {
                 try
                 {
-                    datasetSchedulerParameters.ReadXml(setpFileName);
+                    datasetSchedulerParameters.ReadXml(setupFileName);
                     if (datasetSchedulerParameters.tblSchedulerParameters.Rows.Count > 0)
                     {
                         RefreshSchedulerParameters();
@@ -302,7 +302,7 @@ namespace SelreTor.Utils
                     else
                     {
                         MessageBox.Show("There is no parameters defined in the schedulerparameter.xml file. Please specify this values by clicking the Setup button.", "Miracle Service Scheduler", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        CreateDefaultSchedulerParameterXML(steupFileLocation);
+                        CreateDefaultSchedulerParameterXML(setupFileLocation);
                     }
                 }
                 catch
@@ -312,7 +312,7 @@ namespace SelreTor.Utils
             }
             else
             {
-                CreateDefaultSchedulerParameterXML(steupFileLocation);
+                CreateDefaultSchedulerParameterXML(setupFileLocation);
             }
             
         }
