@@ -57,7 +57,7 @@ namespace SelreTor
         /// </summary>
         private void LoadSchedule()
         {
-            SQLMapping.Fill_SeviceTaskFromViewToList(sqllistservicetasks, sqllistproviders, true);
+            SQLMapping.Fill_ServiceTaskFromViewToList(sqllistservicetasks, sqllistproviders, true);
 
             schedulerStorage1.Appointments.Labels.Clear();
             schedulerStorage1.Appointments.Labels.Add(Constants.labelColorList[0], "Unknown task type");
@@ -139,7 +139,7 @@ namespace SelreTor
         {
             foreach (Appointment appointment in e.Objects)
             {
-                SQLMapping.Update__DataRowServiceTaskToList((SqlServiceTaskRow)appointment.GetSourceObject(schedulerStorage1), sqllistproviders);
+                SQLMapping.Update_DataRowServiceTaskToList((SqlServiceTaskRow)appointment.GetSourceObject(schedulerStorage1), sqllistproviders);
             }
             LoadSchedule();
         }

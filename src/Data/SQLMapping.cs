@@ -32,7 +32,7 @@ namespace SelreTor.Data
         /// load first because resource ids for each task are looked up in dtProvider. The isRefresh
         /// flag is not read here.
         /// </summary>
-        public static void Fill_SeviceTaskFromViewToList(List<SqlServiceTaskRow> dtServiceTask, List<SqlProviderRow> dtProvider, bool isRefresh)
+        public static void Fill_ServiceTaskFromViewToList(List<SqlServiceTaskRow> dtServiceTask, List<SqlProviderRow> dtProvider, bool isRefresh)
         {
             dtServiceTask.Clear();
             dtProvider.Clear();
@@ -468,7 +468,7 @@ namespace SelreTor.Data
         /// Sends back an entry that was moved or had its resources changed: new start, duration in
         /// hours, and which technician links to add or remove.
         /// </summary>
-        public static void Update__DataRowServiceTaskToList(SqlServiceTaskRow servicetaskrow, List<SqlProviderRow> dtProvider)
+        public static void Update_DataRowServiceTaskToList(SqlServiceTaskRow servicetaskrow, List<SqlProviderRow> dtProvider)
         {
             var response = webAPIMapping.Get("/VisualScheduler/GetServiceTask/" + servicetaskrow.lngServiceTaskID.ToString());
             var result = JsonConvert.DeserializeObject<WebVisualScheduler>(response);

@@ -27,7 +27,7 @@ namespace SelreTor.Tests
                 row.EndDate = new DateTime(2026, 12, 17, 11, 30, 0);
                 row.ResourcesID = ResourceIds(3);
 
-                SQLMapping.Update__DataRowServiceTaskToList(row, frmMiracleServiceScheduler.sqllistproviders);
+                SQLMapping.Update_DataRowServiceTaskToList(row, frmMiracleServiceScheduler.sqllistproviders);
                 service.Load();
 
                 var moved = service.Task(2);
@@ -38,7 +38,7 @@ namespace SelreTor.Tests
 
                 row = service.Task(2);
                 row.ResourcesID = ResourceIds(3, 2);
-                SQLMapping.Update__DataRowServiceTaskToList(row, frmMiracleServiceScheduler.sqllistproviders);
+                SQLMapping.Update_DataRowServiceTaskToList(row, frmMiracleServiceScheduler.sqllistproviders);
                 service.Load();
                 Assert.Equal("<ResourceIds><ResourceId Type='System.Int32' Value='3' /><ResourceId Type='System.Int32' Value='2' /></ResourceIds>", service.Task(2).ResourcesID);
             }
@@ -53,7 +53,7 @@ namespace SelreTor.Tests
                 var row = service.Task(1);
                 row.ResourcesID = ResourceIds(1);
 
-                SQLMapping.Update__DataRowServiceTaskToList(row, frmMiracleServiceScheduler.sqllistproviders);
+                SQLMapping.Update_DataRowServiceTaskToList(row, frmMiracleServiceScheduler.sqllistproviders);
                 service.Load();
 
                 Assert.Equal("<ResourceIds><ResourceId Type='System.Int32' Value='1' /></ResourceIds>", service.Task(1).ResourcesID);

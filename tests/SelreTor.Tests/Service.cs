@@ -48,7 +48,7 @@ namespace SelreTor.Tests
         /// <summary>Loads the schedule into the lists the main form binds.</summary>
         public void Load()
         {
-            SQLMapping.Fill_SeviceTaskFromViewToList(Tasks, frmMiracleServiceScheduler.sqllistproviders, true);
+            SQLMapping.Fill_ServiceTaskFromViewToList(Tasks, frmMiracleServiceScheduler.sqllistproviders, true);
         }
 
         public SqlServiceTaskRow Task(int id)
