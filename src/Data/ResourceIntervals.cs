@@ -48,7 +48,7 @@ namespace SelreTor.Data
 			{
 				// A technician whose timeOffList is null throws here, so the service must always
 				// send a list.
-				for (var i = 0; i < (rtoi[k].timeOffList.Count); i++)
+				for (var i = 0; i < rtoi[k].timeOffList.Count; i++)
 				{
 					DateTime key = rtoi[k].timeOffList[i].Start.Date;
 
@@ -77,10 +77,8 @@ namespace SelreTor.Data
 					var timeOffStartTime = rtoiItem.timeOffList[i].Start.TimeOfDay;
 					var timeOffEndTime = rtoiItem.timeOffList[i].End.TimeOfDay;
 
-					DateTime minDateTime = DateTime.MinValue;
-					TimeSpan minDateTimeTime = minDateTime.TimeOfDay;
-					DateTime maxDateTime = DateTime.MaxValue;
-					TimeSpan maxDateTimeTime = maxDateTime.TimeOfDay;
+					TimeSpan minDateTimeTime = DateTime.MinValue.TimeOfDay;
+					TimeSpan maxDateTimeTime = DateTime.MaxValue.TimeOfDay;
 					var key = rtoiItem.timeOffList[i].Start.Date;
 					if (!timeOn[resourceID].ContainsKey(key))
 					{
