@@ -239,8 +239,8 @@ namespace SelreTor.Utils
         }
 
         /// <summary>
-        /// Writes a single default row and then loads it into the properties. parameter2 "day" and
-        /// parameter3 "none" match Constants.Day and Constants.None.
+        /// Writes a single default row and then loads it into the properties: the day view and no
+        /// auto refresh.
         /// </summary>
         private static void CreateDefaultSchedulerParameterXML(string setupFileLocation)
         {
@@ -249,8 +249,8 @@ namespace SelreTor.Utils
             //Creating default schedulerparameter.xml
             tblSchedulerParametersRow.connectionStringMS = "Reserve for future development";
             tblSchedulerParametersRow.parameter1 = "version 2.4";
-            tblSchedulerParametersRow.parameter2 = "day";
-            tblSchedulerParametersRow.parameter3 = "none";
+            tblSchedulerParametersRow.parameter2 = Constants.Day;
+            tblSchedulerParametersRow.parameter3 = Constants.None;
             tblSchedulerParametersRow.parameter4 = "Reserve for future development";
             tblSchedulerParametersRow.parameter5 = "Reserve for future development";
             tblSchedulerParametersRow.parameter6 = "DEF";
